@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class SvuotaTmp : MonoBehaviour
+{
+    // Elimina file cartella temporanea
+    private void Start()
+    {
+        GestoreCartelle.EliminaFileTemporanei();
+    }
+}

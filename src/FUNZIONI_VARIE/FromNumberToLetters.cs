@@ -1,8 +1,6 @@
-using Colori;
-using TTSRosa;
 using System;
 using System.Collections.Generic;
-using Aritmetica_Enum;
+using static Aritmetica_Enum;
 
 public class FromNumberToLetters
 {

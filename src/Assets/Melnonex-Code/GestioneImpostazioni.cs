@@ -130,12 +130,12 @@ public class GestioneImpostazioni : MonoBehaviour
 
     public void ApriCartellaFeedback()
     {
-        Process.Start(GestoreCartelle.GetPathCartellaFeedback());
+        Process.Start(new ProcessStartInfo(GestoreCartelle.GetPathCartellaFeedback()) { UseShellExecute = true });
     }
 
     public void ApriCartellaReport()
     {
-        Process.Start(GestoreCartelle.GetPathCartellaReport());
+        Process.Start(new ProcessStartInfo(GestoreCartelle.GetPathCartellaReport()) { UseShellExecute = true });
     }
 
 

@@ -80,7 +80,7 @@ public class StampaReport : MonoBehaviour {
         // Chiudo il documento
         MioPdf.Close();
         // Visualizzo il documento
-        System.Diagnostics.Process.Start(NomeFile);
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(NomeFile) { UseShellExecute = true });
 
     }
 
@@ -102,17 +102,17 @@ public class StampaReport : MonoBehaviour {
         PreparaDocumento(SeEsattiErrati);
         InserisciRighe();
         MioPdf.Close();
-        System.Diagnostics.Process.Start(NomeFile);
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(NomeFile) { UseShellExecute = true });
     }
 
     private void ImpostaFont()
     {
         MioFontDiBase = BaseFont.CreateFont("Helvetica", BaseFont.CP1252, BaseFont.NOT_EMBEDDED);
 
-        FontTitolo = new Font(MioFontDiBase, 20, Font.ITALIC, BaseColor.RED);
-        FontSottoTitolo = new Font(MioFontDiBase, 16, Font.ITALIC, BaseColor.RED);
-        FontTabella = new Font(MioFontDiBase, 12, Font.NORMAL, BaseColor.DARK_GRAY);
-        FontIntestazioneTabella = new Font(MioFontDiBase, 12, Font.BOLD, BaseColor.DARK_GRAY);
+        FontTitolo = new Font(MioFontDiBase, 20, Font.ITALIC, BaseColor.Red);
+        FontSottoTitolo = new Font(MioFontDiBase, 16, Font.ITALIC, BaseColor.Red);
+        FontTabella = new Font(MioFontDiBase, 12, Font.NORMAL, BaseColor.DarkGray);
+        FontIntestazioneTabella = new Font(MioFontDiBase, 12, Font.BOLD, BaseColor.DarkGray);
     }
 
 
@@ -268,7 +268,7 @@ public class StampaReport : MonoBehaviour {
     {
         MioPdf.Add(TabellaPersonale);
         MioPdf.Close();
-        System.Diagnostics.Process.Start(NomeFile);
+        System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(NomeFile) { UseShellExecute = true });
     }
 
 }

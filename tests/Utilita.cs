@@ -43,13 +43,15 @@ static class Utilita
         return testo.ToString();
     }
 
+    // ciò che l'azione stampa, log compreso
     public static string Stampato(Action azione)
     {
         var scritto = new StringWriter();
-        TextWriter prima = Console.Out;
+        (TextWriter prima, TextWriter errori) = (Console.Out, Console.Error);
         Console.SetOut(scritto);
+        Console.SetError(scritto);
         try { azione(); }
-        finally { Console.SetOut(prima); }
+        finally { Console.SetOut(prima); Console.SetError(errori); }
         return scritto.ToString();
     }
 

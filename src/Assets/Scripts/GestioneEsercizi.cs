@@ -49,6 +49,8 @@ public class GestioneEsercizi : MonoBehaviour
     void Start()
     {
         mioEsattoErrato.Resetta();
+        for (int i = 0; i < pesci.Length; i++)
+            pesci[i].RidimensionaArray();
         StartCoroutine(AvviaGeneraEsercizio());
     }
 
@@ -111,7 +113,7 @@ public class GestioneEsercizi : MonoBehaviour
                 num = UnityEngine.Random.Range(1, 10);
                 break;
             case 2:
-                num = UnityEngine.Random.Range(11, 14);
+                num = UnityEngine.Random.Range(10, 14);
                 break;
             case 3:
                 num = UnityEngine.Random.Range(14, 20);

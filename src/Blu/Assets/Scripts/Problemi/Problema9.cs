@@ -56,7 +56,7 @@ public class Problema9
 				testoProblema += "Con quali di questi pesci nuotano volentieri i " + Stringhe.nomePesci[0] + "?";
 				ValoriComuni.testoPulsante0 = Stringhe.nomePesci[2];
 				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[4];
-				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[5];
+				ValoriComuni.testoPulsante2 = Stringhe.nomePesci[5];
 				ValoriComuni.tipoInput = ValoriComuni.TipoInput.trePulsanti;
 				ValoriComuni.risposta = 0;
 				break;
@@ -64,7 +64,7 @@ public class Problema9
 				testoProblema += "Con quali di questi pesci nuotano volentieri i " + Stringhe.nomePesci[0] + "?";
 				ValoriComuni.testoPulsante0 = Stringhe.nomePesci[4];
 				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[1];
-				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[5];
+				ValoriComuni.testoPulsante2 = Stringhe.nomePesci[5];
 				ValoriComuni.tipoInput = ValoriComuni.TipoInput.trePulsanti;
 				ValoriComuni.risposta = 1;
 				break;
@@ -72,7 +72,7 @@ public class Problema9
 				testoProblema += "Con quali di questi pesci nuotano volentieri i " + Stringhe.nomePesci[0] + "?";
 				ValoriComuni.testoPulsante0 = Stringhe.nomePesci[4];
 				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[5];
-				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[1];
+				ValoriComuni.testoPulsante2 = Stringhe.nomePesci[1];
 				ValoriComuni.tipoInput = ValoriComuni.TipoInput.trePulsanti;
 				ValoriComuni.risposta = 2;
 				break;
@@ -122,7 +122,7 @@ public class Problema9
 				testoProblema += "Quali di questi pesci fanno paura ai " + Stringhe.nomePesci[0] + "?";
 				ValoriComuni.testoPulsante0 = Stringhe.nomePesci[4];
 				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[1];
-				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[2];
+				ValoriComuni.testoPulsante2 = Stringhe.nomePesci[2];
 				ValoriComuni.tipoInput = ValoriComuni.TipoInput.trePulsanti;
 				ValoriComuni.risposta = 0;
 				break;
@@ -130,7 +130,7 @@ public class Problema9
 				testoProblema += "Quali di questi pesci fanno paura ai " + Stringhe.nomePesci[0] + "?";
 				ValoriComuni.testoPulsante0 = Stringhe.nomePesci[2];
 				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[4];
-				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[1];
+				ValoriComuni.testoPulsante2 = Stringhe.nomePesci[1];
 				ValoriComuni.tipoInput = ValoriComuni.TipoInput.trePulsanti;
 				ValoriComuni.risposta = 1;
 				break;
@@ -138,7 +138,7 @@ public class Problema9
 				testoProblema += "Quali di questi pesci fanno paura ai " + Stringhe.nomePesci[0] + "?";
 				ValoriComuni.testoPulsante0 = Stringhe.nomePesci[2];
 				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[1];
-				ValoriComuni.testoPulsante1 = Stringhe.nomePesci[2];
+				ValoriComuni.testoPulsante2 = Stringhe.nomePesci[4];
 				ValoriComuni.tipoInput = ValoriComuni.TipoInput.trePulsanti;
 				ValoriComuni.risposta = 2;
 				break;

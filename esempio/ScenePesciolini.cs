@@ -207,7 +207,7 @@ public static class ScenePesciolini
     }
 
     // come l'inspector: imposta i campi serializzati, anche privati
-    private static void Imposta(object componente, params (string campo, object valore)[] campi)
+    public static void Imposta(object componente, params (string campo, object valore)[] campi)
     {
         foreach ((string campo, object valore) in campi)
             componente.GetType().GetField(campo, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(componente, valore);

@@ -3,7 +3,7 @@ using System;
 
 namespace SpeechLib
 {
-    public enum SpeechVoiceSpeakFlags { SVSFDefault = 0, SVSFlagsAsync = 1, SVSFPurgeBeforeSpeak = 2 }
+    public enum SpeechVoiceSpeakFlags { SVSFlagsAsync = 1, SVSFPurgeBeforeSpeak = 2 }
 
     public class SpObjectToken { }
 

@@ -71,7 +71,7 @@ namespace UnityEngine
         public static void Quit() => Terminata = true;
     }
 
-    public enum KeyCode { None = 0, Return = 13, Escape = 27, LeftControl = 306 }
+    public enum KeyCode { None = 0, Return = 13, LeftControl = 306 }
 
     // l'ospite preme un tasto per un fotogramma; nel seguente risulta rilasciato
     public static class Input

@@ -134,6 +134,9 @@ public class InputNumericoTest
         var input = Gioco.Trova<InputNumerico>("PannelloInputNumerico");
         TMPro.TMP_InputField casella = Gioco.Casella;
         Assert.Equal(2, casella.characterLimit);
+        casella.characterLimit = 3;
+        Gioco.Digita(1234);
+        Assert.Equal("123", casella.text);
 
         input.RendiVisibileTastiera(false);
         Assert.False(Gioco.Attivo("TastieraNumerica"));

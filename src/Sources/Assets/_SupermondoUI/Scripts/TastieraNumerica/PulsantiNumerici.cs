@@ -33,7 +33,7 @@ public class PulsantiNumerici : MonoBehaviour
     void Cliccato()
     {
        
-        if (inputFieldCifre.text.Length < 2 && inputFieldCifre.readOnly == false )
+        if ((inputFieldCifre.characterLimit == 0 || inputFieldCifre.text.Length < inputFieldCifre.characterLimit) && inputFieldCifre.readOnly == false )
         {
             inputFieldCifre.text = inputFieldCifre.text + testoPulsante;
         }

@@ -20,6 +20,7 @@ public class DaCifreALettereTest
     {
         DaCifreALettere.ImpostaFormato(COLORI_ABACO.COLORATO_CIFRE, true);
 
+        Assert.Equal("zero", DaCifreALettere.NumeroInLettereNonFormattato(0));
         Assert.Equal("diciotto", DaCifreALettere.NumeroInLettereNonFormattato(18));
         Assert.Equal("milleuno", DaCifreALettere.NumeroInLettereNonFormattato(1001));
         Assert.Equal("duemilaquattrocentoventotto", DaCifreALettere.NumeroInLettereNonFormattato(2428));

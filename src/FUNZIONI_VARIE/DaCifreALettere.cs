@@ -23,6 +23,7 @@ public class DaCifreALettere
 	public static string NumeroInLettere(Int64 NumeroInCifre)
 	{
 		if (NumeroInCifre > 999999 && TipoColore == COLORI_ABACO.COLORATO_CIFRE) TipoColore = COLORI_ABACO.COLORATO_PERIODI;
+		if (NumeroInCifre == 0) return "zero";  // gestisce lo zero in modo speciale
 		string Lettere = "";
 		string NumeroTmp = NumeroInCifre.ToString("000000000000"); ;
 		for (int QualePeriodo = 3; QualePeriodo >= 0; QualePeriodo--, NumeroTmp = NumeroTmp.Remove(0, 3))

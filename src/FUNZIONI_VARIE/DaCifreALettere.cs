@@ -25,13 +25,13 @@ public class DaCifreALettere
 		if (NumeroInCifre > 999999 && TipoColore == COLORI_ABACO.COLORATO_CIFRE) TipoColore = COLORI_ABACO.COLORATO_PERIODI;
 		if (NumeroInCifre == 0) return "zero";  // gestisce lo zero in modo speciale
 		string Lettere = "";
-		string NumeroTmp = NumeroInCifre.ToString("000000000000"); ;
+		string NumeroTmp = NumeroInCifre.ToString("000000000000");
 		for (int QualePeriodo = 3; QualePeriodo >= 0; QualePeriodo--, NumeroTmp = NumeroTmp.Remove(0, 3))
 		{
 			string Terzina = NumeroTmp.Substring(0, 3);
 			switch (int.Parse(Terzina))
 			{
-				case 0: Lettere = Lettere ?? ""; break;
+				case 0: break;
 				case 1: Lettere += StringaFormattataUno(QualePeriodo); break;
 				default: Lettere += StringaTerzinaFormattata(Terzina, QualePeriodo); break;
 			}
@@ -64,7 +64,7 @@ public class DaCifreALettere
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strPeriodiMolti[QualePeriodo], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strPeriodiMolti[QualePeriodo], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strPeriodiMolti[QualePeriodo], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE: Formattata = ColoriNumeri.TestoColorato(strPeriodiMolti[QualePeriodo], ColoriNumeri.COLORI_PERIODI[1]); break;
 		}
@@ -75,11 +75,11 @@ public class DaCifreALettere
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE:
-				if (QualePeriodo == 0) Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], "<#0000FF>");
-				else Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], "<#0088FF>");
+				if (QualePeriodo == 0) Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], ColoriNumeri.CIFRA_U);
+				else Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], ColoriNumeri.CIFRA_UK);
 				break;
 		}
 		return Formattata;
@@ -89,8 +89,8 @@ public class DaCifreALettere
 		string ParolaFormattata = "";
 		switch (QualePeriodo)
 		{
-			case 0: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, "<#2D9600>"); break;
-			case 1: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, "<#2DD500>"); break;
+			case 0: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.CIFRA_H); break;
+			case 1: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.CIFRA_HK); break;
 		}
 		return ParolaFormattata;
 	}
@@ -104,11 +104,11 @@ public class DaCifreALettere
 		string Colorata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Colorata = ColoriNumeri.TestoColorato(Formattata, "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Colorata = ColoriNumeri.TestoColorato(Formattata, ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Colorata = ColoriNumeri.TestoColorato(Formattata, ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE:
-				if (QualePeriodo == 0) Colorata = ColoriNumeri.TestoColorato(Formattata, "<#FF0000>");
-				if (QualePeriodo == 1) Colorata = ColoriNumeri.TestoColorato(Formattata, "<#FF7C00>");
+				if (QualePeriodo == 0) Colorata = ColoriNumeri.TestoColorato(Formattata, ColoriNumeri.CIFRA_DA);
+				if (QualePeriodo == 1) Colorata = ColoriNumeri.TestoColorato(Formattata, ColoriNumeri.CIFRA_DAK);
 				break;
 		}
 		return Colorata;
@@ -118,7 +118,7 @@ public class DaCifreALettere
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strDa10A19[ValoreDaU - 10], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strDa10A19[ValoreDaU - 10], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strDa10A19[ValoreDaU - 10], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE: Formattata = StringaDa10a19ColoriCifre(ValoreDaU, QualePeriodo); break;
 		}
@@ -131,32 +131,32 @@ public class DaCifreALettere
 		{
 			switch (ValoreDaU)
 			{
-				case 10: Formattata += ColoriNumeri.TestoColorato("dieci", "<#FF0000>"); break;
-				case 11: Formattata += ColoriNumeri.TestoColorato("un", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF0000>"); break;
-				case 12: Formattata += ColoriNumeri.TestoColorato("do", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF0000>"); break;
-				case 13: Formattata += ColoriNumeri.TestoColorato("tre", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF0000>"); break;
-				case 14: Formattata += ColoriNumeri.TestoColorato("quattor", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF0000>"); break;
-				case 15: Formattata += ColoriNumeri.TestoColorato("quin", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF0000>"); break;
-				case 16: Formattata += ColoriNumeri.TestoColorato("se", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF0000>"); break;
-				case 17: Formattata += ColoriNumeri.TestoColorato("dicias", "<#FF0000>"); Formattata += ColoriNumeri.TestoColorato("sette", "<#0000FF>"); break;
-				case 18: Formattata += ColoriNumeri.TestoColorato("dici", "<#FF0000>"); Formattata += ColoriNumeri.TestoColorato("otto", "<#0000FF>"); break;
-				case 19: Formattata += ColoriNumeri.TestoColorato("dician", "<#FF0000>"); Formattata += ColoriNumeri.TestoColorato("nove", "<#0000FF>"); break;
+				case 10: Formattata += ColoriNumeri.TestoColorato("dieci", ColoriNumeri.CIFRA_DA); break;
+				case 11: Formattata += ColoriNumeri.TestoColorato("un", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DA); break;
+				case 12: Formattata += ColoriNumeri.TestoColorato("do", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DA); break;
+				case 13: Formattata += ColoriNumeri.TestoColorato("tre", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DA); break;
+				case 14: Formattata += ColoriNumeri.TestoColorato("quattor", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DA); break;
+				case 15: Formattata += ColoriNumeri.TestoColorato("quin", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DA); break;
+				case 16: Formattata += ColoriNumeri.TestoColorato("se", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DA); break;
+				case 17: Formattata += ColoriNumeri.TestoColorato("dicias", ColoriNumeri.CIFRA_DA); Formattata += ColoriNumeri.TestoColorato("sette", ColoriNumeri.CIFRA_U); break;
+				case 18: Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DA); Formattata += ColoriNumeri.TestoColorato("otto", ColoriNumeri.CIFRA_U); break;
+				case 19: Formattata += ColoriNumeri.TestoColorato("dician", ColoriNumeri.CIFRA_DA); Formattata += ColoriNumeri.TestoColorato("nove", ColoriNumeri.CIFRA_U); break;
 			}
 		}
 		if (QualePeriodo == 1)
 		{
 			switch (ValoreDaU)
 			{
-				case 10: Formattata += ColoriNumeri.TestoColorato("dieci", "<#FF7C00>"); break;
-				case 11: Formattata += ColoriNumeri.TestoColorato("un", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF7C00>"); break;
-				case 12: Formattata += ColoriNumeri.TestoColorato("do", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF7C00>"); break;
-				case 13: Formattata += ColoriNumeri.TestoColorato("tre", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF7C00>"); break;
-				case 14: Formattata += ColoriNumeri.TestoColorato("quattor", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF7C00>"); break;
-				case 15: Formattata += ColoriNumeri.TestoColorato("quin", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF7C00>"); break;
-				case 16: Formattata += ColoriNumeri.TestoColorato("se", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("dici", "<#FF7C00>"); break;
-				case 17: Formattata += ColoriNumeri.TestoColorato("dicias", "<#FF7C00>"); Formattata += ColoriNumeri.TestoColorato("sette", "<#0088FF>"); break;
-				case 18: Formattata += ColoriNumeri.TestoColorato("dici", "<#FF7C00>"); Formattata += ColoriNumeri.TestoColorato("otto", "<#0088FF>"); break;
-				case 19: Formattata += ColoriNumeri.TestoColorato("dician", "<#FF7C00>"); Formattata += ColoriNumeri.TestoColorato("nove", "<#0088FF>"); break;
+				case 10: Formattata += ColoriNumeri.TestoColorato("dieci", ColoriNumeri.CIFRA_DAK); break;
+				case 11: Formattata += ColoriNumeri.TestoColorato("un", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DAK); break;
+				case 12: Formattata += ColoriNumeri.TestoColorato("do", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DAK); break;
+				case 13: Formattata += ColoriNumeri.TestoColorato("tre", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DAK); break;
+				case 14: Formattata += ColoriNumeri.TestoColorato("quattor", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DAK); break;
+				case 15: Formattata += ColoriNumeri.TestoColorato("quin", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DAK); break;
+				case 16: Formattata += ColoriNumeri.TestoColorato("se", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DAK); break;
+				case 17: Formattata += ColoriNumeri.TestoColorato("dicias", ColoriNumeri.CIFRA_DAK); Formattata += ColoriNumeri.TestoColorato("sette", ColoriNumeri.CIFRA_UK); break;
+				case 18: Formattata += ColoriNumeri.TestoColorato("dici", ColoriNumeri.CIFRA_DAK); Formattata += ColoriNumeri.TestoColorato("otto", ColoriNumeri.CIFRA_UK); break;
+				case 19: Formattata += ColoriNumeri.TestoColorato("dician", ColoriNumeri.CIFRA_DAK); Formattata += ColoriNumeri.TestoColorato("nove", ColoriNumeri.CIFRA_UK); break;
 			}
 		}
 		return Formattata;
@@ -166,7 +166,7 @@ public class DaCifreALettere
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strCentinaia[Valore], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strCentinaia[Valore], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strCentinaia[Valore], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE: Formattata = StringaFormattataCentinaiaColoreCifre(strCentinaia[Valore], QualePeriodo); break;
 		}
@@ -177,8 +177,8 @@ public class DaCifreALettere
 		string ParolaFormattata = "";
 		switch (QualePeriodo)
 		{
-			case 0: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, "<#2D9600>"); break;
-			case 1: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, "<#2DD500>"); break;
+			case 0: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.CIFRA_H); break;
+			case 1: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.CIFRA_HK); break;
 		}
 		return ParolaFormattata;
 	}
@@ -187,7 +187,7 @@ public class DaCifreALettere
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE: Formattata = StringaFormattataUnoColoreCifre(QualePeriodo); break;
 		}
@@ -198,8 +198,8 @@ public class DaCifreALettere
 		string Formattata = "";
 		switch (QualePeriodo)
 		{
-			case 0: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], "<#0000FF>"); break;
-			case 1: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], "<#0088FF>"); break;
+			case 0: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], ColoriNumeri.CIFRA_U); break;
+			case 1: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], ColoriNumeri.CIFRA_UK); break;
 		}
 		return Formattata;
 	}
@@ -207,7 +207,7 @@ public class DaCifreALettere
     public static string NumeroInLettereNonFormattato(Int64 NumeroInCifre)
     {
 		ImpostaFormato(COLORI_ABACO.COLORE_UNICO, false);
-        string Numero=NumeroInLettere(NumeroInCifre).Replace("<#303030>","").Replace("</color>","");
+        string Numero=NumeroInLettere(NumeroInCifre).Replace(ColoriNumeri.GRIGIO,"").Replace(ColoriNumeri.CHIUDI_COLORE,"");
         return  Numero;
     }
 

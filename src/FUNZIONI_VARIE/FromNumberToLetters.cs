@@ -13,7 +13,7 @@ public class FromNumberToLetters
 	public static Aritmetica_Enum.COLORI_ABACO TipoColore = COLORI_ABACO.COLORE_UNICO;  // se colorato bisogna colorare i numeri per periodi
 	public static bool SpaziatoPeriodi = true;   // se vero indica che tra un periodo e l'altro c'è uno spazio
 	private static long ValoreNum = 0;
-	private static string AndFormattato = ColoriNumeri.TestoColorato(" and ", "<#303030>"); // colore fisso
+	private static string AndFormattato = ColoriNumeri.TestoColorato(" and ", ColoriNumeri.GRIGIO); // colore fisso
 
 	// imposta il formato del numero, colore periodi o cifre e spazio tra periodi o no
 	public static void ImpostaFormato(Aritmetica_Enum.COLORI_ABACO TipoColoreTmp, bool SeSpazioPeriodi)
@@ -34,7 +34,7 @@ public class FromNumberToLetters
 			string Terzina = NumeroTmp.Substring(0, 3);
 			switch (int.Parse(Terzina))
 			{
-				case 0: Lettere = Lettere ?? ""; break;
+				case 0: break;
 				case 1: Lettere += StringaFormattataUno(QualePeriodo); break;
 				default: Lettere += StringaTerzinaFormattata(Terzina, QualePeriodo); break;
 			}
@@ -71,7 +71,7 @@ public class FromNumberToLetters
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strPeriodiMolti[QualePeriodo], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strPeriodiMolti[QualePeriodo], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strPeriodiMolti[QualePeriodo], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE: Formattata = ColoriNumeri.TestoColorato(strPeriodiMolti[QualePeriodo], ColoriNumeri.COLORI_PERIODI[1]); break;
 		}
@@ -82,11 +82,11 @@ public class FromNumberToLetters
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE:
-				if (QualePeriodo == 0) Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], "<#0000FF>");
-				else Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], "<#0088FF>");
+				if (QualePeriodo == 0) Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], ColoriNumeri.CIFRA_U);
+				else Formattata = ColoriNumeri.TestoColorato(strUnita[Valore], ColoriNumeri.CIFRA_UK);
 				break;
 		}
 		Formattata += " ";
@@ -97,8 +97,8 @@ public class FromNumberToLetters
 		string ParolaFormattata = "";
 		switch (QualePeriodo)
 		{
-			case 0: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, "<#2D9600>"); break;
-			case 1: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, "<#2DD500>"); break;
+			case 0: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.CIFRA_H); break;
+			case 1: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.CIFRA_HK); break;
 		}
 		return ParolaFormattata;
 	}
@@ -108,11 +108,11 @@ public class FromNumberToLetters
 		string Colorata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Colorata = ColoriNumeri.TestoColorato(Formattata, "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Colorata = ColoriNumeri.TestoColorato(Formattata, ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Colorata = ColoriNumeri.TestoColorato(Formattata, ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE:
-				if (QualePeriodo == 0) Colorata = ColoriNumeri.TestoColorato(Formattata, "<#FF0000>");
-				if (QualePeriodo == 1) Colorata = ColoriNumeri.TestoColorato(Formattata, "<#FF7C00>");
+				if (QualePeriodo == 0) Colorata = ColoriNumeri.TestoColorato(Formattata, ColoriNumeri.CIFRA_DA);
+				if (QualePeriodo == 1) Colorata = ColoriNumeri.TestoColorato(Formattata, ColoriNumeri.CIFRA_DAK);
 				break;
 		}
 		if (U > 0 && DA > 0) Colorata += "-"; else Colorata += " ";
@@ -123,7 +123,7 @@ public class FromNumberToLetters
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strDa10A19[ValoreDaU - 10], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strDa10A19[ValoreDaU - 10], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strDa10A19[ValoreDaU - 10], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE: Formattata = StringaDa10a19ColoriCifre(ValoreDaU, QualePeriodo); break;
 		}
@@ -136,32 +136,32 @@ public class FromNumberToLetters
 		{
 			switch (ValoreDaU)
 			{
-				case 10: Formattata += ColoriNumeri.TestoColorato("ten", "<#FF0000>"); break;
-				case 11: Formattata += ColoriNumeri.TestoColorato("ele", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("ven", "<#FF0000>"); break;
-				case 12: Formattata += ColoriNumeri.TestoColorato("twe", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("lve", "<#FF0000>"); break;
-				case 13: Formattata += ColoriNumeri.TestoColorato("thir", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF0000>"); break;
-				case 14: Formattata += ColoriNumeri.TestoColorato("four", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF0000>"); break;
-				case 15: Formattata += ColoriNumeri.TestoColorato("fif", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF0000>"); break;
-				case 16: Formattata += ColoriNumeri.TestoColorato("six", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF0000>"); break;
-				case 17: Formattata += ColoriNumeri.TestoColorato("seven", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF0000>"); break;
-				case 18: Formattata += ColoriNumeri.TestoColorato("eigh", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF0000>"); break;
-				case 19: Formattata += ColoriNumeri.TestoColorato("nine", "<#0000FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF0000>"); break;
+				case 10: Formattata += ColoriNumeri.TestoColorato("ten", ColoriNumeri.CIFRA_DA); break;
+				case 11: Formattata += ColoriNumeri.TestoColorato("ele", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("ven", ColoriNumeri.CIFRA_DA); break;
+				case 12: Formattata += ColoriNumeri.TestoColorato("twe", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("lve", ColoriNumeri.CIFRA_DA); break;
+				case 13: Formattata += ColoriNumeri.TestoColorato("thir", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DA); break;
+				case 14: Formattata += ColoriNumeri.TestoColorato("four", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DA); break;
+				case 15: Formattata += ColoriNumeri.TestoColorato("fif", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DA); break;
+				case 16: Formattata += ColoriNumeri.TestoColorato("six", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DA); break;
+				case 17: Formattata += ColoriNumeri.TestoColorato("seven", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DA); break;
+				case 18: Formattata += ColoriNumeri.TestoColorato("eigh", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DA); break;
+				case 19: Formattata += ColoriNumeri.TestoColorato("nine", ColoriNumeri.CIFRA_U); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DA); break;
 			}
 		}
 		if (QualePeriodo == 1)
 		{
 			switch (ValoreDaU)
 			{
-				case 10: Formattata += ColoriNumeri.TestoColorato("ten", "<#FF7C00>"); break;
-				case 11: Formattata += ColoriNumeri.TestoColorato("ele", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("ven", "<#FF7C00>"); break;
-				case 12: Formattata += ColoriNumeri.TestoColorato("twe", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("lve", "<#FF7C00>"); break;
-				case 13: Formattata += ColoriNumeri.TestoColorato("thir", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF7C00>"); break;
-				case 14: Formattata += ColoriNumeri.TestoColorato("four", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF7C00>"); break;
-				case 15: Formattata += ColoriNumeri.TestoColorato("fif", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF7C00>"); break;
-				case 16: Formattata += ColoriNumeri.TestoColorato("six", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF7C00>"); break;
-				case 17: Formattata += ColoriNumeri.TestoColorato("seven", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF7C00>"); break;
-				case 18: Formattata += ColoriNumeri.TestoColorato("eigh", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF7C00>"); break;
-				case 19: Formattata += ColoriNumeri.TestoColorato("nine", "<#0088FF>"); Formattata += ColoriNumeri.TestoColorato("teen", "<#FF7C00>"); break;
+				case 10: Formattata += ColoriNumeri.TestoColorato("ten", ColoriNumeri.CIFRA_DAK); break;
+				case 11: Formattata += ColoriNumeri.TestoColorato("ele", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("ven", ColoriNumeri.CIFRA_DAK); break;
+				case 12: Formattata += ColoriNumeri.TestoColorato("twe", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("lve", ColoriNumeri.CIFRA_DAK); break;
+				case 13: Formattata += ColoriNumeri.TestoColorato("thir", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DAK); break;
+				case 14: Formattata += ColoriNumeri.TestoColorato("four", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DAK); break;
+				case 15: Formattata += ColoriNumeri.TestoColorato("fif", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DAK); break;
+				case 16: Formattata += ColoriNumeri.TestoColorato("six", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DAK); break;
+				case 17: Formattata += ColoriNumeri.TestoColorato("seven", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DAK); break;
+				case 18: Formattata += ColoriNumeri.TestoColorato("eigh", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DAK); break;
+				case 19: Formattata += ColoriNumeri.TestoColorato("nine", ColoriNumeri.CIFRA_UK); Formattata += ColoriNumeri.TestoColorato("teen", ColoriNumeri.CIFRA_DAK); break;
 			}
 		}
 		return Formattata;
@@ -173,7 +173,7 @@ public class FromNumberToLetters
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(Parola, "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE: Formattata = StringaFormattataCentinaiaColoreCifre(Parola, QualePeriodo); break;
 		}
@@ -185,8 +185,8 @@ public class FromNumberToLetters
 		string ParolaFormattata = "";
 		switch (QualePeriodo)
 		{
-			case 0: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, "<#2D9600>"); break;
-			case 1: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, "<#2DD500>"); break;
+			case 0: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.CIFRA_H); break;
+			case 1: ParolaFormattata = ColoriNumeri.TestoColorato(Parola, ColoriNumeri.CIFRA_HK); break;
 		}
 		return ParolaFormattata;
 	}
@@ -195,7 +195,7 @@ public class FromNumberToLetters
 		string Formattata = "";
 		switch (TipoColore)
 		{
-			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], "<#303030>"); break;
+			case COLORI_ABACO.COLORE_UNICO: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], ColoriNumeri.GRIGIO); break;
 			case COLORI_ABACO.COLORATO_PERIODI: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], ColoriNumeri.COLORI_PERIODI[QualePeriodo]); break;
 			case COLORI_ABACO.COLORATO_CIFRE: Formattata = StringaFormattataUnoColoreCifre(QualePeriodo); break;
 		}
@@ -207,8 +207,8 @@ public class FromNumberToLetters
 		string Formattata = "";
 		switch (QualePeriodo)
 		{
-			case 0: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], "<#0000FF>"); break;
-			case 1: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], "<#0088FF>"); break;
+			case 0: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], ColoriNumeri.CIFRA_U); break;
+			case 1: Formattata = ColoriNumeri.TestoColorato(strPeriodi1[QualePeriodo], ColoriNumeri.CIFRA_UK); break;
 		}
 		return Formattata;
 	}

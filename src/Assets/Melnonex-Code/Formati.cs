@@ -19,11 +19,9 @@ public class Formati
         Secondi %= 60;
         if (Minuti > 0)
         {
-            string s = Minuti.ToString().Trim();
-            StringaRitorno += s + "\'   ";
+            StringaRitorno += Minuti.ToString().Trim() + "\'   ";
         }
-        string s2 = Secondi.ToString("00").Trim();
-        StringaRitorno += s2 + "\"";
+        StringaRitorno += Secondi.ToString("00").Trim() + "\"";
         return StringaRitorno;
     }
 
@@ -37,7 +35,7 @@ public class Formati
         int Centesimi;
 
         Minuti = (int)Durata;
-        Centesimi = (int)((float)(Durata - Minuti) * 100);
+        Centesimi = (int)((Durata - Minuti) * 100);
 
         Minuti = Minuti / 60;
         Secondi = (int)Durata;
@@ -45,14 +43,11 @@ public class Formati
 
         if (Minuti > 0)
         {
-            string s = Minuti.ToString().Trim();
-            StringaRitorno += s + "\'   ";
+            StringaRitorno += Minuti.ToString().Trim() + "\'   ";
         }
-        string s2 = Secondi.ToString("00").Trim();
-        StringaRitorno += s2 + "\"   ";
+        StringaRitorno += Secondi.ToString("00").Trim() + "\"   ";
 
-        string s3 = Centesimi.ToString("00").Trim();
-        StringaRitorno += s3 + "c";
+        StringaRitorno += Centesimi.ToString("00").Trim() + "c";
 
         return StringaRitorno;
     }

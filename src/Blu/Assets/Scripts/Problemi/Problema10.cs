@@ -20,8 +20,8 @@ public class Problema10
 	static public string TestoProblema()
 	{
 		string testoProblema = "";
-		int test10 = Random.Range(0, 2);
-		switch (test10)
+		int casoProblema = Random.Range(0, 2);
+		switch (casoProblema)
 		{
 			case 0:
 				testoProblema = "Nell'acquario di Luca ci sono " + Stringhe.strNum(num0) + " " + Stringhe.nomePesci[0] + " e " + Stringhe.strNum(num1) + " " + Stringhe.Colore(1) + ".\n";

@@ -186,19 +186,19 @@ public class StampaReport : MonoBehaviour {
         string FileDaRitornare = "";
 
         string NomeFileProvvisorio;
-        int numeroErrore = 1;
-        string strNumeroErrore;
+        int numeroFile = 1;
+        string strNumeroFile;
         NomeFileProvvisorio = Oggi.Year.ToString() + "_" + Oggi.Month.ToString() + "_" + Oggi.Day.ToString() + "_";
-        strNumeroErrore = numeroErrore.ToString();
-        NomeFileProvvisorio = NomeFileProvvisorio + strNumeroErrore + ".pdf";
+        strNumeroFile = numeroFile.ToString();
+        NomeFileProvvisorio = NomeFileProvvisorio + strNumeroFile + ".pdf";
         FileDaRitornare = System.IO.Path.Combine(NomeCartellaReport, NomeFileProvvisorio);
 
         while (File.Exists(FileDaRitornare))
         {
-            numeroErrore++;
+            numeroFile++;
             NomeFileProvvisorio = Oggi.Year.ToString() + "_" + Oggi.Month.ToString() + "_" + Oggi.Day.ToString() + "_";
-            strNumeroErrore = numeroErrore.ToString();
-            NomeFileProvvisorio = NomeFileProvvisorio + strNumeroErrore + ".pdf";
+            strNumeroFile = numeroFile.ToString();
+            NomeFileProvvisorio = NomeFileProvvisorio + strNumeroFile + ".pdf";
             FileDaRitornare = System.IO.Path.Combine(NomeCartellaReport, NomeFileProvvisorio);
         }
 

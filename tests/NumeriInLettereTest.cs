@@ -13,6 +13,19 @@ public class DaCifreALettereTest
         Assert.Contains("<#E2BD00>vent</color><#E2BD00>uno</color><#E2BD00>mila</color> ", lettere);
         Assert.EndsWith("<#0022AD>tre</color>", lettere);
         Assert.Equal("ventunomila tre", Regex.Replace(lettere, "<[^>]*>", ""));
+        Assert.Equal("mille tre", Regex.Replace(DaCifreALettere.NumeroInLettere(1003), "<[^>]*>", ""));
+    }
+
+    [Fact]
+    public void IlFormatoSceltoRestaDopoMilioniEAudio()
+    {
+        DaCifreALettere.ImpostaFormato(COLORI_ABACO.COLORATO_CIFRE, true);
+        DaCifreALettere.NumeroInLettere(2000000);
+        DaCifreALettere.NumeroInLettereNonFormattato(5);
+
+        string lettere = DaCifreALettere.NumeroInLettere(2003);
+        Assert.EndsWith(ColoriNumeri.CIFRA_U + "tre</color>", lettere);
+        Assert.Equal("duemila tre", Regex.Replace(lettere, "<[^>]*>", ""));
     }
 
     [Fact]
@@ -43,6 +56,16 @@ public class FromNumberToLettersTest
         Assert.Equal("a hundred", Parole(100));
         Assert.Equal("three hundred and forty-two", Parole(342));
         Assert.Equal("twenty-one thousand and three", Parole(21003));
+        Assert.Equal("one thousand and one", Parole(1001));
+    }
+
+    [Fact]
+    public void IlColorePerCifreRestaDopoIMilioni()
+    {
+        FromNumberToLetters.ImpostaFormato(COLORI_ABACO.COLORATO_CIFRE, true);
+        FromNumberToLetters.NumeroInLettere(2000000);
+
+        Assert.Contains(ColoriNumeri.CIFRA_U + "three</color>", FromNumberToLetters.NumeroInLettere(3));
     }
 }
 

@@ -22,6 +22,7 @@ public class DaCifreALettere
 
 	public static string NumeroInLettere(Int64 NumeroInCifre)
 	{
+		Aritmetica_Enum.COLORI_ABACO TipoScelto = TipoColore;   // i milioni si colorano per periodi solo in questa conversione
 		if (NumeroInCifre > 999999 && TipoColore == COLORI_ABACO.COLORATO_CIFRE) TipoColore = COLORI_ABACO.COLORATO_PERIODI;
 		if (NumeroInCifre == 0) return "zero";  // gestisce lo zero in modo speciale
 		string Lettere = "";
@@ -32,10 +33,11 @@ public class DaCifreALettere
 			switch (int.Parse(Terzina))
 			{
 				case 0: break;
-				case 1: Lettere += StringaFormattataUno(QualePeriodo); break;
+				case 1: Lettere += StringaFormattataUno(QualePeriodo); if (SpaziatoPeriodi && QualePeriodo > 0) Lettere += " "; break;
 				default: Lettere += StringaTerzinaFormattata(Terzina, QualePeriodo); break;
 			}
 		}
+		TipoColore = TipoScelto;
 		return Lettere;
 	}
 	private static string StringaTerzinaFormattata(string Terzina, int QualePeriodo)
@@ -206,8 +208,10 @@ public class DaCifreALettere
     // stessa funzione di prima senza la formattazione, per audio
     public static string NumeroInLettereNonFormattato(Int64 NumeroInCifre)
     {
+		Aritmetica_Enum.COLORI_ABACO TipoScelto = TipoColore; bool SpazioScelto = SpaziatoPeriodi;
 		ImpostaFormato(COLORI_ABACO.COLORE_UNICO, false);
         string Numero=NumeroInLettere(NumeroInCifre).Replace(ColoriNumeri.GRIGIO,"").Replace(ColoriNumeri.CHIUDI_COLORE,"");
+		ImpostaFormato(TipoScelto, SpazioScelto);   // torna il formato scelto
         return  Numero;
     }
 

@@ -25,6 +25,7 @@ public class FromNumberToLetters
 	public static string NumeroInLettere(Int64 NumeroInCifre)
 	{
 		ValoreNum = NumeroInCifre;
+		Aritmetica_Enum.COLORI_ABACO TipoScelto = TipoColore;   // i milioni si colorano per periodi solo in questa conversione
 		if (NumeroInCifre > 999999 && TipoColore == COLORI_ABACO.COLORATO_CIFRE) TipoColore = COLORI_ABACO.COLORATO_PERIODI;
 		if (NumeroInCifre == 0) return "zero";  // gestisce lo zero in modo speciale
 		string Lettere = "";
@@ -35,11 +36,12 @@ public class FromNumberToLetters
 			switch (int.Parse(Terzina))
 			{
 				case 0: break;
-				case 1: Lettere += StringaFormattataUno(QualePeriodo); break;
+				case 1: if (QualePeriodo == 0 && ValoreNum > 999) Lettere += AndFormattato; Lettere += StringaFormattataUno(QualePeriodo); break;
 				default: Lettere += StringaTerzinaFormattata(Terzina, QualePeriodo); break;
 			}
 		}
 		Lettere = Lettere.Replace("  ", " ");   // elimina spazi doppi
+		TipoColore = TipoScelto;
 		return Lettere;
 	}
 	private static string StringaTerzinaFormattata(string Terzina, int QualePeriodo)

@@ -45,7 +45,7 @@ public class Problema13
 				testo += "I  " + Stringhe.nomePesci[1] + " sono più dei " + Stringhe.nomePesci[0] + ".\n";
 				break;
 		}
-		int rnd2 = Random.Range(0, 24);
+		int rnd2 = Random.Range(0, 28);
 				int sinistra = Random.Range(0, 2);
 		int destra = Random.Range(sinistra + 1, 3);
 		switch (rnd2){

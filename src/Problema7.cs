@@ -47,7 +47,7 @@ public class Problema7
         int a, b;
         a = Random.Range(0, 3);
         b = Random.Range(3, 6);
-        switch (Random.Range(0, 12))
+        switch (Random.Range(0, 24))
         {
             case 0:
                 s += "Luca ora ha i " + Stringhe.nomePesci[a] + "?";

@@ -113,4 +113,35 @@ public class ProblemiTest
             }
         }
     }
+
+    [Fact]
+    public void EsconoTutteLeDomande()
+    {
+        Assert.Contains(Enumerable.Range(0, 300), _ => { Genera(13, 20); return ValoriComuni.tipoInput == trePulsanti; });
+        bool treScelte = false;
+        for (int i = 0; i < 300; i++)
+        {
+            Genera(11, 20);
+            if (ValoriComuni.tipoInput != trePulsanti) continue;
+            treScelte = true;
+            Dictionary<string, int> n = Conteggi(ValoriComuni.testoProblema);
+            Assert.Equal(ValoriComuni.testoProblema.Contains("meno di tutti") ? n.Values.Min() : n.Values.Max(), n[Giusta.Replace("pesciolini ", "")]);
+        }
+        Assert.True(treScelte);
+
+        bool suSilvia = false;
+        for (int i = 0; i < 300; i++)
+        {
+            Genera(7, 20);
+            string[] righe = ValoriComuni.testoProblema.Split('\n');
+            var luca = Regex.Match(righe[0], @"pesciolini (\w+), (\w+) e (\w+)\.").Groups.Values.Skip(1).Select(g => g.Value).ToList();
+            Match scambio = Regex.Match(righe[2], @"Silvia i pesciolini (\w+), ricevendone in cambio i pesciolini (\w+)");
+            luca.Remove(scambio.Groups[1].Value);
+            luca.Add(scambio.Groups[2].Value);
+            string chiesti = Regex.Match(righe[3], @"pesciolini (\w+)").Groups[1].Value;
+            suSilvia |= righe[3].Contains("Silvia");
+            Assert.Equal(luca.Contains(chiesti) != righe[3].Contains("Silvia") ? 0 : 1, ValoriComuni.risposta);
+        }
+        Assert.True(suSilvia);
+    }
 }

@@ -54,7 +54,7 @@ public class Problema11
                 break;
         }
         // Tipo di domanda o di frase affermativa dubitativa
-        int tipoDomandaDubitativa = Random.Range(0, 24);
+        int tipoDomandaDubitativa = Random.Range(0, 28);
         int colore0 = Random.Range(0, 2);
         int colore1 = Random.Range(colore0 + 1, 3);
         switch (tipoDomandaDubitativa)

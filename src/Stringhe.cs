@@ -16,7 +16,7 @@ public class Stringhe : MonoBehaviour
 		
 		for (int i=0; i < nomePesci.Length; i++)
 		{
-			int n = Random.Range(0, nomePesci.Length);
+			int n = Random.Range(i, nomePesci.Length);
 			string tmp = nomePesci[i];
 			nomePesci[i] = nomePesci[n];
 			nomePesci[n] = tmp;

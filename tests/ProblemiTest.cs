@@ -144,4 +144,16 @@ public class ProblemiTest
         }
         Assert.True(suSilvia);
     }
+
+    [Fact]
+    public void IColoriSiMescolanoSenzaPreferenze()
+    {
+        int verdiPrimi = 0;
+        for (int i = 0; i < 30000; i++)
+        {
+            Stringhe.CaricaStringhe();
+            if (Stringhe.nomePesci[0] == "pesciolini verdi") verdiPrimi++;
+        }
+        Assert.InRange(verdiPrimi / 30000.0, 0.15, 0.185);   // uno su sei
+    }
 }

@@ -15,7 +15,7 @@ public class Numeri
 
 		for (int n = 0; n < temp.Length; n++)
 		{
-			int m = Random.Range(0, temp.Length);
+			int m = Random.Range(n, temp.Length);
 			// posizione a caso che fa da intermediario all'operazione di "scambio"
 			int tmp = temp[n];
 			temp[n] = temp[m];

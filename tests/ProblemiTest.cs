@@ -146,14 +146,16 @@ public class ProblemiTest
     }
 
     [Fact]
-    public void IColoriSiMescolanoSenzaPreferenze()
+    public void IMescolamentiSonoAllaPari()
     {
-        int verdiPrimi = 0;
-        for (int i = 0; i < 30000; i++)
+        int verdiPrimi = 0, trePrimo = 0;
+        for (int i = 0; i < 40000; i++)
         {
             Stringhe.CaricaStringhe();
             if (Stringhe.nomePesci[0] == "pesciolini verdi") verdiPrimi++;
+            if (Numeri.NumeriInteriMescolati(2, 20, 3)[0] == 3) trePrimo++;
         }
-        Assert.InRange(verdiPrimi / 30000.0, 0.15, 0.185);   // uno su sei
+        Assert.InRange(verdiPrimi / 40000.0, 0.15, 0.185);   // uno su sei
+        Assert.InRange(trePrimo / 40000.0, 0.046, 0.06);     // uno su diciannove
     }
 }

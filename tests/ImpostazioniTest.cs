@@ -104,6 +104,7 @@ public class ComponentiMenuTest
     {
         Ospite.Avvia();
         Assert.Equal((32, 32), (Cursor.Texture.width, Cursor.Texture.height));
+        Assert.Null(RenderTexture.active);
 
         var texture = new Texture2D(64, 64);
         ScenePesciolini.Imposta(new GameObject("Cursore2").AddComponent<CursorePersonalizzato>(), ("MiaTexture", texture));

@@ -30,6 +30,8 @@ public class CursorePersonalizzato : MonoBehaviour
         Texture2D cursorTextureResized = new Texture2D(NuovaDimensione, NuovaDimensione);
         cursorTextureResized.ReadPixels(new Rect(0, 0, NuovaDimensione, NuovaDimensione), 0, 0);
         cursorTextureResized.Apply();
+        RenderTexture.active = null;   // la RenderTexture serviva solo a ridimensionare
+        Destroy(rt);
         return cursorTextureResized;
     }
 

@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -20,5 +21,20 @@ public class StampaReportTest
         Assert.Contains("Prima riga del report", testo);
         Assert.Contains("Seconda riga del report", testo);
         Assert.DoesNotContain("Esatti", testo);
+    }
+
+    [Fact]
+    public void SeIlFileNonSiPuoCreareNonApreNulla()
+    {
+        string cartella = GestoreCartelle.GetPathCartellaReport(), prossimo;
+        DateTime oggi = DateTime.Today;
+        int n = 1;
+        do prossimo = Path.Combine(cartella, oggi.Year + "_" + oggi.Month + "_" + oggi.Day + "_" + n++ + ".pdf"); while (File.Exists(prossimo));
+        Directory.CreateDirectory(prossimo);   // una cartella con il nome del report: il file non si può creare
+        try
+        {
+            Assert.Throws<UnauthorizedAccessException>(() => new GameObject("Stampa").AddComponent<StampaReport>().StampaDocumentoTesto(false));
+        }
+        finally { Directory.Delete(prossimo); }
     }
 }

@@ -126,6 +126,7 @@ public class StampaReport : MonoBehaviour {
         catch (Exception ex)
         {
             Debug.Log(ex.ToString());
+            throw;   // senza file il report non si scrive e non si apre
         }
         MioPdf.Open();
     }

@@ -156,10 +156,15 @@ public class InputNumericoTest
         Assert.Equal(Colori.Bianco, casella.image.color);
         Gioco.Passa(0.4f);
         Assert.Equal(Colori.GialloTrasparente, casella.image.color);
+        input.LampeggiaCasella();
+        Gioco.Passa(0.35f);
+        Assert.Equal(Colori.GialloTrasparente, casella.image.color);
         casella.text = "7";
         input.SvuotaCasellaTesto();
-        Gioco.Passa(1f);
         Assert.Equal(("", Color.white), (casella.text, casella.image.color));
+        input.CasellaTestoColoraEsatto();
+        Gioco.Passa(1f);
+        Assert.Equal(Colori.coloreEsatto, casella.image.color);
 
         input.CasellaTestoAttiva(false);
         Assert.True(casella.readOnly);

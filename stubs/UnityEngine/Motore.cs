@@ -161,6 +161,8 @@ namespace UnityEngine
 
         internal static void AvviaCoroutine(MonoBehaviour m, IEnumerator passi) => Avanza(new Routine { proprietario = m, passi = passi });
 
+        internal static void FermaCoroutine(MonoBehaviour m) => routine.RemoveAll(r => r.proprietario == m);
+
         private static void Avanza(Routine r)
         {
             if (!r.passi.MoveNext()) return;

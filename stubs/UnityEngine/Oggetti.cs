@@ -162,6 +162,7 @@ namespace UnityEngine
         internal bool sveglio, avviato, abilitato;
 
         public void StartCoroutine(IEnumerator routine) => Motore.AvviaCoroutine(this, routine);
+        public void StopAllCoroutines() => Motore.FermaCoroutine(this);
     }
 
     public sealed class WaitForEndOfFrame { }

@@ -68,6 +68,7 @@ public class InputNumerico : MonoBehaviour
     public void CasellaTestoBianca()
     {
         ContinuaLampeggiare = false;
+        StopAllCoroutines();   // il lampeggio in attesa non ricolora la casella
         if (inputFieldCifre.image.color != Color.white)
         {
             inputFieldCifre.image.color = Color.white;
@@ -95,6 +96,7 @@ public class InputNumerico : MonoBehaviour
     public void LampeggiaCasella()
     {
         ContinuaLampeggiare = true;
+        StopAllCoroutines();   // un lampeggio alla volta
         StartCoroutine(ieLampeggia());
     }
 

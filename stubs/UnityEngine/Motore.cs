@@ -177,6 +177,7 @@ namespace UnityEngine
         {
             foreach (Routine r in routine.ToArray())
             {
+                if (!routine.Contains(r)) continue;   // fermata da StopAllCoroutines in questo stesso giro
                 if (!r.proprietario || !r.proprietario.gameObject.activeInHierarchy)
                 {
                     routine.Remove(r);
